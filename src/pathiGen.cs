@@ -35,11 +35,10 @@ public class pathiGen : UnityEngine.MonoBehaviour
 		}
 		int z;
 		z = default(int);
-		// A limit of 0 means endless generation. Otherwise the loop runs limit + 1 times because
-		// of <=.
+		// A limit of 0 means endless generation. Otherwise the loop builds limit pieces.
 		if ((pathPieceLimit != 0))
 		{
-			while ((z <= pathPieceLimit))
+			while ((z < pathPieceLimit))
 			{
 				yield return new UnityEngine.WaitForSeconds(newPathTime);
 				GeneratePath();
