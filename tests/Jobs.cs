@@ -52,7 +52,7 @@ public class Jobs
 	[Fact]
 	public void PathGeneratorBuildsItsLimitOfPiecesAtTheRoadEnd()
 	{
-		pathiGen generator = Sample(PathStyle.useRandomFromArray, 3);
+		Sample(PathStyle.useRandomFromArray, 3);
 		Run(200);
 		Transform[] pieces = Object.FindObjectsOfType<Transform>().Where(t => Pieces().Contains(t.name) && t.parent == null).ToArray();
 		Assert.Equal(new[] { -1f, -2f, -3f }, pieces.Select(t => t.position.x));

@@ -83,6 +83,7 @@ namespace UnityEngine
 			Time.time += seconds;
 			foreach (GameObject gameObject in doomed)
 			{
+				// Out of the scene, children included, as a prefab is.
 				Prefab(gameObject);
 				gameObject.transform.parent = null;
 			}

@@ -1,7 +1,7 @@
 // A stand-in for the Unity engine, not Unity: the objects of a scene and the components that the
 // scripts in src/ call. Left out: rendering, physics (the example and the tests call the trigger
-// and mouse messages themselves), a child's rotation following its parent's, and the rest of
-// Unity's API.
+// and mouse messages themselves), a parent's rotation turning its children (a child's position
+// is its parent's plus its own), and the rest of Unity's API.
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
@@ -136,13 +136,13 @@ namespace UnityEngine
 	public class Renderer : Component
 	{
 		public Material[] materials = { new Material() };
-		public Material material { get => materials[0]; set => materials[0] = value; }
+		public Material material => materials[0];
 	}
 
 	public class Rigidbody : Component
 	{
-		public Vector3 position { get => transform.position; set => transform.position = value; }
-		public void MovePosition(Vector3 position) => this.position = position;
+		public Vector3 position => transform.position;
+		public void MovePosition(Vector3 position) => transform.position = position;
 	}
 
 	public class Collider : Component
