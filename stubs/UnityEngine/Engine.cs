@@ -1,9 +1,10 @@
 // A stand-in for the Unity engine, not Unity: its loop, for the example and the tests, which do
 // the host's part with it (build a scene, mark prefabs, run frames). Not a Unity class. Left out:
-// scene files, several FixedUpdates a frame, and exceptions being logged instead of thrown.
+// scene files, and exceptions being logged instead of thrown.
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 
 namespace UnityEngine
@@ -13,6 +14,9 @@ namespace UnityEngine
 		internal static readonly List<GameObject> scene = new List<GameObject>();
 		internal static readonly List<GameObject> doomed = new List<GameObject>();
 		static readonly List<Routine> routines = new List<Routine>();
+		// FixedUpdate runs once per 0.02 s of frame time, so a slow frame runs it several times.
+		const float fixedStep = 0.02f;
+		static float fixedTimeOwed;
 
 		internal class Routine
 		{
@@ -40,6 +44,7 @@ namespace UnityEngine
 			routines.Clear();
 			Input.held.Clear();
 			Time.time = 0;
+			fixedTimeOwed = 0;
 			Application.loadedLevel = 0;
 			Application.loading = false;
 		}
@@ -69,11 +74,16 @@ namespace UnityEngine
 					}
 				}
 			}
-			SendAll(behaviours, "FixedUpdate");
+			Time.deltaTime = fixedStep;
+			for (fixedTimeOwed += seconds; fixedTimeOwed > fixedStep - 0.0001f; fixedTimeOwed -= fixedStep)
+			{
+				SendAll(behaviours, "FixedUpdate");
+			}
+			Time.deltaTime = seconds;
 			SendAll(behaviours, "Update");
 			foreach (Routine routine in waiting)
 			{
-				if (Time.time >= routine.resumeAt && scene.Contains(routine.owner.gameObject))
+				if (Time.time >= routine.resumeAt && routines.Contains(routine) && scene.Contains(routine.owner.gameObject))
 				{
 					Resume(routine);
 				}
@@ -96,6 +106,8 @@ namespace UnityEngine
 			routines.RemoveAll(routine => !scene.Contains(routine.owner.gameObject));
 		}
 
+		internal static void Stop(MonoBehaviour owner) => routines.RemoveAll(routine => routine.owner == owner);
+
 		internal static void Resume(Routine routine)
 		{
 			if (!routine.body.MoveNext())
@@ -112,7 +124,7 @@ namespace UnityEngine
 
 		static void SendAll(MonoBehaviour[] behaviours, string message)
 		{
-			foreach (MonoBehaviour behaviour in behaviours)
+			foreach (MonoBehaviour behaviour in behaviours.Where(behaviour => behaviour.enabled))
 			{
 				Send(behaviour, message);
 			}

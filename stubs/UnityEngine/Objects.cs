@@ -164,8 +164,11 @@ namespace UnityEngine
 	public class MonoBehaviour : Component
 	{
 		internal bool awoken, started;
+		// A disabled script gets no FixedUpdate, Update, LateUpdate or OnGUI.
+		public bool enabled = true;
 
 		// Runs to the first yield at once, then on once a frame after Update.
 		public void StartCoroutine_Auto(IEnumerator routine) => Engine.Resume(new Engine.Routine { owner = this, body = routine });
+		public void StopAllCoroutines() => Engine.Stop(this);
 	}
 }

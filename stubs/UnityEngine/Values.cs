@@ -37,6 +37,7 @@ namespace UnityEngine
 	{
 		public static float Lerp(float a, float b, float t) => a + (b - a) * System.Math.Clamp(t, 0f, 1f);
 		public static float Round(float f) => (float)System.Math.Round(f);
+		public static float Max(float a, float b) => System.Math.Max(a, b);
 	}
 
 	public static class Random
