@@ -100,6 +100,10 @@ public class Jobs
 		Assert.Null(Find("first tile"));
 		Assert.True(gameData.tileCount > 10);
 		Assert.Equal(Object.FindObjectsOfType<TileCleanup>().Length, pathiGenDemo.activeTileCount);
+		// A slow frame runs FixedUpdate several times before the destroy takes effect.
+		One<TileCleanup>().transform.position = new Vector3(4, 0, 0);
+		Engine.Step(0.1f);
+		Assert.Equal(Object.FindObjectsOfType<TileCleanup>().Length, pathiGenDemo.activeTileCount);
 	}
 
 	[Fact]
