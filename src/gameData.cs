@@ -28,6 +28,7 @@ public class gameData : UnityEngine.MonoBehaviour
 	public static bool finishLineCrossed;
 	public float decelRate;
 	public float decelTime;
+	private bool slowDownStarted;
 	
 	static gameData()
 	{
@@ -62,9 +63,10 @@ public class gameData : UnityEngine.MonoBehaviour
 			// at half rate.
 			playerVelocityMultiplier = (-1 * (levelSpeed / levelSpeedMax));
 		}
-		else if ((finishLineCrossed == nonButtonControl))
+		else if (((finishLineCrossed == nonButtonControl) && !slowDownStarted))
 		{
-			// This runs every frame after the finish, so a new coroutine starts each frame.
+			// The slow-down starts once, on the first frame after the finish.
+			slowDownStarted = true;
 			StartCoroutine_Auto(SlowDownStop());
 		}
 	}
@@ -72,14 +74,16 @@ public class gameData : UnityEngine.MonoBehaviour
 	public virtual  System.Collections.IEnumerator SlowDownStop()
 	{
 		float decelRate = decelTime;
+		float startSpeed = levelSpeed;
 		while ((decelRate > 0))
 		{
-			// The interpolation factor grows from 0 to 1 over decelTime seconds, easing speed to
-			// zero.
-			levelSpeed = UnityEngine.Mathf.Lerp(levelSpeed, 0, ((decelTime - decelRate) / decelTime));
+			// The interpolation factor grows from 0 to 1 over decelTime seconds, easing speed from
+			// the speed at the finish to zero.
+			levelSpeed = UnityEngine.Mathf.Lerp(startSpeed, 0, ((decelTime - decelRate) / decelTime));
 			yield return null;
 			decelRate -= UnityEngine.Time.deltaTime;
 		}
+		levelSpeed = 0;
 	}
 	
 	public virtual void OnGUI()

@@ -126,8 +126,9 @@ public class Jobs
 			Run(1, true);
 		}
 		Assert.True(gameData.finishLineCrossed);
-		Run(5);
-		Assert.InRange(-gameData.levelSpeed, 0.001f, 0.099f);
+		float speed = gameData.levelSpeed;
+		Run(50);
+		Assert.InRange(gameData.levelSpeed / speed, 0.4f, 0.6f);
 		Run(100);
 		Assert.Equal(0, gameData.levelSpeed);
 	}
