@@ -48,6 +48,8 @@ public class acceleration : UnityEngine.MonoBehaviour
 	
 	public virtual void Accelerate()
 	{
+		// Decel time is matched to the speed reached, so a press eases down from it.
+		decelTimePassed = UnityEngine.Mathf.Max(0, (accelerateTime - accelTimePassed));
 		accelTimePassed += UnityEngine.Time.deltaTime;
 		// Speed eases from speedMin to the level's max over accelerateTime seconds; e.g.
 		// accelerateTime 4 and 2 s elapsed gives the midpoint. Lerp clamps, so it holds at max
@@ -58,7 +60,8 @@ public class acceleration : UnityEngine.MonoBehaviour
 	public virtual void Decelerate()
 	{
 		decelTimePassed += UnityEngine.Time.deltaTime;
-		// Decel time is never reset, so a second press resumes from where the last ramp stopped.
+		// Accel time is matched to the speed reached, so a release eases up from it.
+		accelTimePassed = UnityEngine.Mathf.Max(0, (accelerateTime - decelTimePassed));
 		currentSpeed = UnityEngine.Mathf.Lerp(gameData.levelSpeedMaxStatic, speedMin, (decelTimePassed / accelerateTime));
 	}
 	

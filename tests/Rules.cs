@@ -77,6 +77,14 @@ public class Rules
 		Input.Set("Fire3", 1);
 		Run(75);
 		Assert.Equal(-0.06f, gameData.levelSpeed, 0.001f);
+		// Released, it ramps up from there; pressed again, it ramps down from where it got.
+		Input.Set("Fire3", 0);
+		Run(1);
+		Assert.Equal(-0.06f, gameData.levelSpeed, 0.001f);
+		Run(74);
+		Input.Set("Fire3", 1);
+		Run(1);
+		Assert.Equal(-0.1f, gameData.levelSpeed, 0.001f);
 	}
 
 	[Fact]
