@@ -22,13 +22,15 @@ public class SceneButton : UnityEngine.MonoBehaviour
 	public virtual void OnMouseEnter()
 	{
 		buttonState = "Over";
-		// Hovering in or out starts a fade. Earlier fades keep running alongside it.
+		// Hovering in or out starts a fade in place of the one before.
+		StopAllCoroutines();
 		StartCoroutine_Auto(ColourChange());
 	}
 	
 	public virtual void OnMouseExit()
 	{
 		buttonState = "Off";
+		StopAllCoroutines();
 		StartCoroutine_Auto(ColourChange());
 	}
 	

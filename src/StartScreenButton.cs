@@ -31,14 +31,15 @@ public class StartScreenButton : UnityEngine.MonoBehaviour
 	public virtual void OnMouseEnter()
 	{
 		buttonState = "Over";
-		// Each hover change starts a new fade coroutine without stopping the earlier one, so
-		// overlapping fades can fight.
+		// Each hover change stops the earlier fade and starts a new one.
+		StopAllCoroutines();
 		StartCoroutine_Auto(ColourChange());
 	}
 	
 	public virtual void OnMouseExit()
 	{
 		buttonState = "Off";
+		StopAllCoroutines();
 		StartCoroutine_Auto(ColourChange());
 	}
 	
