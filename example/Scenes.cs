@@ -77,7 +77,7 @@ public static class Scenes
 		data.levelSpeedMax = 0.1f;
 		data.totalTileCount = 20;
 		data.maxActiveTiles = 6;
-		data.decelTime = 2;
+		data.decelTime = 1;
 		data.textColour = new Color(1, 1, 1);
 		acceleration speed = level.AddComponent<acceleration>();
 		speed.speedMin = 0.02f;

@@ -127,7 +127,7 @@ public class Jobs
 		}
 		Assert.True(gameData.finishLineCrossed);
 		float speed = gameData.levelSpeed;
-		Run(50);
+		Run(25);
 		Assert.InRange(gameData.levelSpeed / speed, 0.4f, 0.6f);
 		Run(100);
 		Assert.Equal(0, gameData.levelSpeed);
