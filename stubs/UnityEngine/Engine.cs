@@ -83,7 +83,7 @@ namespace UnityEngine
 			SendAll(behaviours, "Update");
 			foreach (Routine routine in waiting)
 			{
-				if (Time.time >= routine.resumeAt && routines.Contains(routine) && scene.Contains(routine.owner.gameObject))
+				if (Time.time >= routine.resumeAt && scene.Contains(routine.owner.gameObject))
 				{
 					Resume(routine);
 				}
