@@ -20,10 +20,9 @@ public class acceleration : UnityEngine.MonoBehaviour
 	
 	public virtual void FixedUpdate()
 	{
-		bool nonButtonControl = true;
 		// Acceleration runs only until the finish line is crossed; after that the level speed
 		// decays toward zero.
-		if ((gameData.finishLineCrossed != nonButtonControl))
+		if (!gameData.finishLineCrossed)
 		{
 			Accelerate();
 		}
@@ -31,7 +30,7 @@ public class acceleration : UnityEngine.MonoBehaviour
 		{
 			Decelerate();
 		}
-		if ((gameData.finishLineCrossed == nonButtonControl))
+		if (gameData.finishLineCrossed)
 		{
 			if ((gameData.levelSpeed < 0.01f))
 			{

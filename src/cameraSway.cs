@@ -17,8 +17,7 @@ public class cameraSway : UnityEngine.MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool moveCamera = true;
-		if ((useX == moveCamera))
+		if (useX)
 		{
 			// X is scaled, not offset, so a multiplier below 1 makes the camera sway less than the
 			// target.
@@ -27,7 +26,7 @@ public class cameraSway : UnityEngine.MonoBehaviour
 			position.x = newXPosition;
 			this.transform.position = position;
 		}
-		if ((useY == moveCamera))
+		if (useY)
 		{
 			// Y and Z follow their targets at a fixed offset.
 			float newYPosition = (yTarget.transform.position.y + yOffset);
@@ -35,7 +34,7 @@ public class cameraSway : UnityEngine.MonoBehaviour
 			position.y = newYPosition;
 			this.transform.position = position;
 		}
-		if ((useZ == moveCamera))
+		if (useZ)
 		{
 			float newZPosition = (zTarget.transform.position.z + cameraOffset);
 			UnityEngine.Vector3 position = this.transform.position;

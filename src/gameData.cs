@@ -44,12 +44,11 @@ public class gameData : UnityEngine.MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool nonButtonControl = true;
 		// levelSpeed is negative while moving forward, so negating it makes distance grow.
 		distanceTravelled += ((-1 * levelSpeed) * UnityEngine.Time.deltaTime);
 		// Rounds to hundredths and divides by 10, so 1.234 units shows as 12.3m.
 		distanceRound = (UnityEngine.Mathf.Round((distanceTravelled * 100f)) / 10);
-		if ((finishLineCrossed != nonButtonControl))
+		if (!finishLineCrossed)
 		{
 			// Speed is stored negated because tiles move by adding levelSpeed each frame.
 			levelSpeed = (-1 * acceleration.currentSpeed);
@@ -63,7 +62,7 @@ public class gameData : UnityEngine.MonoBehaviour
 			// at half rate.
 			playerVelocityMultiplier = (-1 * (levelSpeed / levelSpeedMax));
 		}
-		else if (((finishLineCrossed == nonButtonControl) && !slowDownStarted))
+		else if ((finishLineCrossed && !slowDownStarted))
 		{
 			// The slow-down starts once, on the first frame after the finish.
 			slowDownStarted = true;

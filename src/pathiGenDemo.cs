@@ -23,16 +23,15 @@ public class pathiGenDemo : UnityEngine.MonoBehaviour
 	
 	public virtual void LateUpdate()
 	{
-		bool generating = true;
-		if ((generateTiles == generating))
+		if (generateTiles)
 		{
 			// A new tile spawns only while the limit is not reached and the live count is at or
 			// under the cap.
-			if (((gameData.maxTiles != generating) && (activeTileCount <= gameData.maxActiveTilesStatic)))
+			if ((!gameData.maxTiles && (activeTileCount <= gameData.maxActiveTilesStatic)))
 			{
 				GeneratePath();
 			}
-			if ((gameData.maxTiles == generating))
+			if (gameData.maxTiles)
 			{
 				GeneratePathEnd();
 				// The end piece is placed once, then generation stops.

@@ -22,13 +22,11 @@ public class tileMovement : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		bool posDirection = true;
 		switch (direction)
 		{
 			case Direction.translateX:
-				// Despite the local's name, this branch is the negative direction: it subtracts
-				// levelSpeed.
-				if ((negativeDirection == posDirection))
+				// The negative direction subtracts levelSpeed.
+				if (negativeDirection)
 				{
 					float moveTile = (this.transform.position.x - gameData.levelSpeed);
 					UnityEngine.Vector3 position = this.transform.position;
@@ -44,7 +42,7 @@ public class tileMovement : UnityEngine.MonoBehaviour
 				}
 				break;
 			case Direction.translateY:
-				if ((negativeDirection == posDirection))
+				if (negativeDirection)
 				{
 					float moveTile = (this.transform.position.y - gameData.levelSpeed);
 					UnityEngine.Vector3 position = this.transform.position;
@@ -60,7 +58,7 @@ public class tileMovement : UnityEngine.MonoBehaviour
 				}
 				break;
 			case Direction.translateZ:
-				if ((negativeDirection == posDirection))
+				if (negativeDirection)
 				{
 					float moveTile = (this.transform.position.z - gameData.levelSpeed);
 					UnityEngine.Vector3 position = this.transform.position;
