@@ -22,10 +22,8 @@ public class StartScreenButton : UnityEngine.MonoBehaviour
 		// One index picks from both arrays, so startingPath must be at least as long as
 		// pathiGenExamples and paired by position.
 		int copyRandom = UnityEngine.Random.Range(0, pathiGenExamples.Length);
-		UnityEngine.GameObject item = pathiGenExamples[copyRandom];
-		UnityEngine.GameObject item1 = startingPath[copyRandom];
-		UnityEngine.GameObject newExample = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(item, startPoint.transform.position, startPoint.transform.rotation);
-		UnityEngine.GameObject newExampleStart = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(item1, startPoint.transform.position, startPoint.transform.rotation);
+		UnityEngine.Object.Instantiate(pathiGenExamples[copyRandom], startPoint.transform.position, startPoint.transform.rotation);
+		UnityEngine.Object.Instantiate(startingPath[copyRandom], startPoint.transform.position, startPoint.transform.rotation);
 	}
 	
 	public virtual void OnMouseEnter()

@@ -37,10 +37,8 @@ public class acceleration : UnityEngine.MonoBehaviour
 			}
 			else
 			{
-				float newSpeed;
-				newSpeed = default(float);
 				gameData.levelSpeed -= UnityEngine.Time.deltaTime;
-				currentSpeed = (newSpeed / 5);
+				currentSpeed = 0;
 			}
 		}
 	}

@@ -33,8 +33,7 @@ public class pathiGen : UnityEngine.MonoBehaviour
 				totalFreq += pathPieceFrequency[i];
 			}
 		}
-		int z;
-		z = default(int);
+		int z = 0;
 		// A limit of 0 means endless generation. Otherwise the loop builds limit pieces.
 		if ((pathPieceLimit != 0))
 		{
@@ -101,7 +100,7 @@ public class pathiGen : UnityEngine.MonoBehaviour
 				y++;
 			}
 		}
-		UnityEngine.GameObject newPath = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(selectedPath, generator.transform.position, generator.transform.rotation);
+		UnityEngine.Object.Instantiate(selectedPath, generator.transform.position, generator.transform.rotation);
 	}
 	
 	public virtual void Main()

@@ -47,7 +47,7 @@ public class pathiGenDemo : UnityEngine.MonoBehaviour
 		UnityEngine.GameObject generator = UnityEngine.GameObject.Find("POINT roadEnd");
 		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("POINT roadEnd"));
 		selectedPath = pathPieces[UnityEngine.Random.Range(0, pathPieces.Length)];
-		UnityEngine.GameObject newPath = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(selectedPath, generator.transform.position, generator.transform.rotation);
+		UnityEngine.Object.Instantiate(selectedPath, generator.transform.position, generator.transform.rotation);
 		activeTileCount++;
 		gameData.tileCount++;
 	}
@@ -56,7 +56,7 @@ public class pathiGenDemo : UnityEngine.MonoBehaviour
 	{
 		UnityEngine.GameObject generator = UnityEngine.GameObject.Find("POINT roadEnd");
 		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("POINT roadEnd"));
-		UnityEngine.GameObject newPath = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(endPath, generator.transform.position, generator.transform.rotation);
+		UnityEngine.Object.Instantiate(endPath, generator.transform.position, generator.transform.rotation);
 	}
 	
 	public virtual void Main()

@@ -12,7 +12,7 @@ public class playerMovement : UnityEngine.MonoBehaviour
 	
 	public virtual void Update()
 	{
-		float hAxis = default(float);
+		float hAxis = 0;
 		if (UnityEngine.Input.GetButton("Horizontal"))
 		{
 			hAxis = UnityEngine.Input.GetAxis("Horizontal");
