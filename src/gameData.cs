@@ -72,15 +72,15 @@ public class gameData : UnityEngine.MonoBehaviour
 	
 	public virtual  System.Collections.IEnumerator SlowDownStop()
 	{
-		float decelRate = decelTime;
+		float timeLeft = decelTime;
 		float startSpeed = levelSpeed;
-		while ((decelRate > 0))
+		while ((timeLeft > 0))
 		{
 			// The interpolation factor grows from 0 to 1 over decelTime seconds, easing speed from
 			// the speed at the finish to zero.
-			levelSpeed = UnityEngine.Mathf.Lerp(startSpeed, 0, ((decelTime - decelRate) / decelTime));
+			levelSpeed = UnityEngine.Mathf.Lerp(startSpeed, 0, ((decelTime - timeLeft) / decelTime));
 			yield return null;
-			decelRate -= UnityEngine.Time.deltaTime;
+			timeLeft -= UnityEngine.Time.deltaTime;
 		}
 		levelSpeed = 0;
 	}

@@ -16,7 +16,7 @@ public class pathiGen : UnityEngine.MonoBehaviour
 	public int pathPieceLimit;
 	public float newPathTime;
 	private UnityEngine.GameObject selectedPath;
-	private int y;
+	private int arrayIndex;
 	
 	public pathiGen()
 	{
@@ -33,15 +33,15 @@ public class pathiGen : UnityEngine.MonoBehaviour
 				totalFreq += pathPieceFrequency[i];
 			}
 		}
-		int z = 0;
+		int piecesBuilt = 0;
 		// A limit of 0 means endless generation. Otherwise the loop builds limit pieces.
 		if ((pathPieceLimit != 0))
 		{
-			while ((z < pathPieceLimit))
+			while ((piecesBuilt < pathPieceLimit))
 			{
 				yield return new UnityEngine.WaitForSeconds(newPathTime);
 				GeneratePath();
-				z++;
+				piecesBuilt++;
 			}
 		}
 		else
@@ -58,7 +58,7 @@ public class pathiGen : UnityEngine.MonoBehaviour
 	{
 		UnityEngine.GameObject generator = UnityEngine.GameObject.Find("POINT roadEnd");
 		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("POINT roadEnd"));
-		int arrayRev = -1;
+		int pickedIndex = -1;
 		float randomStepper;
 		int i;
 		if ((pathStyle == PathStyle.usePathPieceFrequency))
@@ -70,18 +70,18 @@ public class pathiGen : UnityEngine.MonoBehaviour
 			{
 				if ((randomStepper <= pathPieceFrequency[i]))
 				{
-					arrayRev = i;
+					pickedIndex = i;
 					break;
 				}
 				randomStepper -= pathPieceFrequency[i];
 			}
 			// Fallback when rounding leaves the roll above every weight.
-			if ((arrayRev == -1))
+			if ((pickedIndex == -1))
 			{
-				arrayRev = (pathPieceFrequency.Length - 1);
+				pickedIndex = (pathPieceFrequency.Length - 1);
 			}
 			// pathPieces must be indexed the same as pathPieceFrequency.
-			selectedPath = pathPieces[arrayRev];
+			selectedPath = pathPieces[pickedIndex];
 		}
 		else if ((pathStyle == PathStyle.useRandomFromArray))
 		{
@@ -90,14 +90,14 @@ public class pathiGen : UnityEngine.MonoBehaviour
 		else if ((pathStyle == PathStyle.useArrayOrder))
 		{
 			// Array order wraps round to the start after the last piece.
-			if ((y >= pathPieces.Length))
+			if ((arrayIndex >= pathPieces.Length))
 			{
-				y = 0;
+				arrayIndex = 0;
 			}
-			if ((y < pathPieces.Length))
+			if ((arrayIndex < pathPieces.Length))
 			{
-				selectedPath = pathPieces[y];
-				y++;
+				selectedPath = pathPieces[arrayIndex];
+				arrayIndex++;
 			}
 		}
 		UnityEngine.Object.Instantiate(selectedPath, generator.transform.position, generator.transform.rotation);

@@ -4,7 +4,7 @@ public class pathiGenDemo : UnityEngine.MonoBehaviour
 	public UnityEngine.GameObject[] pathPieces;
 	public UnityEngine.GameObject endPath;
 	private UnityEngine.GameObject selectedPath;
-	private int y;
+	private int arrayIndex;
 	[System.NonSerialized]
 	public static int activeTileCount;
 	private bool generateTiles;
